@@ -1,0 +1,10 @@
+using System;
+using Abp.Dependency;
+
+namespace Mirero.Saas.Timing
+{
+    public class AppTimes : ISingletonDependency
+    {
+        public DateTime StartupTime { get; set; }
+    }
+}

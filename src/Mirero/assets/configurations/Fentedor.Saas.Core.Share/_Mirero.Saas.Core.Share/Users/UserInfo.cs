@@ -1,4 +1,3 @@
-using Abp.Organizations;
 using Mirero.Saas.ClientUserActivity;
 using Saas.Domain.Authorization;
 using Saas.Domain.Entities.Auditing;

@@ -1,0 +1,6 @@
+namespace Saas.Domain.Authorization
+{
+    public class SaaChildPers
+    {
+    }
+}

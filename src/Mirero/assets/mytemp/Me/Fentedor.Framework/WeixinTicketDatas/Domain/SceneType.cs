@@ -1,0 +1,8 @@
+namespace Mirero.Saas.Weixin.Share
+{
+    public enum SceneType
+    {
+        Login,
+        Bind
+    }
+}

@@ -1,0 +1,8 @@
+using Abp.Domain.Services;
+
+namespace Saas.Domain.Services
+{
+    public interface ISaasDomainServiceBase : IDomainService
+    {
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+using System.IO;
+using Abp.Modules;
+using Abp.TestBase;
+
+namespace Mirero.Saas.Tests
+{
+    [DependsOn(
+         typeof(AbpTestBaseModule),
+         typeof(SaasCoreShareModule)
+         )]
+    public class SaasTestModule : AbpModule
+    {
+        public override void PreInitialize()
+        {
+            Configuration.DefaultNameOrConnectionString = "Data Source=" + Path.Combine(Path.GetTempPath(), "Saas-" + Guid.NewGuid() + ".db");
+        }
+    }
+}

@@ -13,7 +13,7 @@ namespace Mirero.Saas.Tests
     {
         public override void PreInitialize()
         {
-            Configuration.DefaultNameOrConnectionString = "Data Source=" + Path.Combine(Path.GetTempPath(), "Saas-" + Guid.NewGuid() + ".db");
+            Configuration.DefaultNameOrConnectionString = "Data Source=" + Path.Combine(AppContext.BaseDirectory, "Saas-" + Guid.NewGuid() + ".db");
         }
     }
 }

@@ -1,5 +1,5 @@
 using Abp.Domain.Entities;
-using Saas.Domain.Entities.Auditing;
+using Abp.Domain.Entities.Auditing;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 

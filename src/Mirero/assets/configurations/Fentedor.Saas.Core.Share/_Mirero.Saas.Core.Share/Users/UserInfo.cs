@@ -1,6 +1,6 @@
 using Mirero.Saas.ClientUserActivity;
 using Saas.Domain.Authorization;
-using Saas.Domain.Entities.Auditing;
+using Abp.Domain.Entities.Auditing;
 
 namespace Authorization.Users
 {

@@ -1,6 +1,0 @@
-namespace Saas.Domain.Entities.Auditing
-{
-    public abstract class CreationAuditedEntity<TPrimaryKey> : Abp.Domain.Entities.Auditing.CreationAuditedEntity<TPrimaryKey>
-    {
-    }
-}
